@@ -427,6 +427,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
             }
 
             Settings.Categories.Add(currentCategory.Clone() as LauncherCategory);
+            RestoreCategoryID();
             UpdateCategoryList();
         }
 
@@ -459,6 +460,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
             {
                 // 分類を削除し、選択状態をリセット
                 Settings.Categories.Remove(currentCategory);
+                RestoreCategoryID();
                 lastCategoryIndex = -1;
 
                 // 分類のリストを更新

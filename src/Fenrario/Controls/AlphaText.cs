@@ -225,7 +225,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
 			get
 			{
 				CreateParams ret = base.CreateParams;
-				ret.ExStyle |= (int) (WindowStyles.WS_EX_LAYERED);
+				ret.ExStyle |= (int) (WinAPI.WS_EX_LAYERED);
 				return( ret );
 			}
 		}

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Xml;
 using TELSALIX.BELBEDOR.AlphaLauncher.Data;
 using TELSALIX.BELBEDOR.AlphaLauncher.Forms;
-using TELSALIX.BELBEDOR.AlphaLauncher.Win32;
 
 namespace TELSALIX.BELBEDOR.AlphaLauncher
 {
@@ -314,6 +313,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher
 			ClearCategory();
 			Categories					= new List<TELSALIX.BELBEDOR.AlphaLauncher.Data.LauncherCategory>();
 			Categories.Add( new TELSALIX.BELBEDOR.AlphaLauncher.Data.LauncherCategory("Category-01") );
+			Categories[0].ID				= 1;
 			CurrentCategory				= 0;
 			ShowProgress				= DefaultValue.ShowProgress;
 			EqualizeIconInterval		= DefaultValue.EqualizeIconInterval;

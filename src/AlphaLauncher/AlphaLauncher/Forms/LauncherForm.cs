@@ -51,6 +51,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 		private readonly SolidBrush ButtonBackBrush = new SolidBrush(Color.FromArgb(1, 0, 0, 0));
 		private readonly SolidBrush CursorBrush = new SolidBrush(Color.FromArgb(Color.LightSteelBlue.ToArgb() - 1073741824));
 		private LauncherCategory currentCategory = null;
+		private AlphaText closeTitleText = null;
 		#endregion 
 		#region "Properties"
 		/// <summary>
@@ -62,6 +63,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 			{
 				_alpha = Math.Min(Math.Max(value, 0), 255);
 				UpdateLayer();
+				if (closeTitleText != null) closeTitleText.SetOpacity(_alpha / 255.0);
 			}
 		}
 		private int _alpha = 0;
@@ -106,6 +108,16 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 
 			//ボタン作成
 			CreateButton();
+
+			//タイトルの〈×〉を labelClose の位置に表示する
+			closeTitleText = new AlphaText();
+			closeTitleText.ForeColor = labelClose.ForeColor;
+			closeTitleText.BaseBitmap = Resources.DefaultCloseTextImage;
+			closeTitleText.Text = labelClose.Text;
+			closeTitleText.Launcher = this;
+			closeTitleText.Location = new Point(Left + labelClose.Left, Top + labelClose.Top);
+			closeTitleText.MouseClick += closeTitleText_MouseClick;
+			closeTitleText.Show(this);
 
 			//画像を更新する
 			UpdateFormImage();
@@ -508,6 +520,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 		{
 			DisposeImage();
 			ClearButton();
+			closeTitleText.Close();
 		}
 
 		private void LauncherForm_Deactivate(object sender, EventArgs e)
@@ -645,7 +658,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 			get
 			{
 				CreateParams cp = base.CreateParams;
-				cp.ExStyle = cp.ExStyle | WindowExtendedStyles.WS_EX_LAYERED;
+				cp.ExStyle = cp.ExStyle | WinAPI.WS_EX_LAYERED;
 				cp.Style = cp.Style & ~0x00040000;
 				return cp;
 			}
@@ -657,10 +670,10 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 		protected override void WndProc(ref Message message)
 		{
 			switch (message.Msg) {
-				case WindowMessages.WM_NCHITTEST:
-					message.Result = (IntPtr)WindowNCHitTestResults.HTCAPTION;
+				case WinAPI.WM_NCHITTEST:
+					message.Result = (IntPtr)WinAPI.HTCAPTION;
 					return;
-				case WindowMessages.WM_NCLBUTTONDBLCLK:
+				case WinAPI.WM_NCLBUTTONDBLCLK:
 					return;
 				default:
 					base.WndProc(ref message);

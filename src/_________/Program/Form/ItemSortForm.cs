@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using TELSALIX.BELBEDOR.AlphaLauncher.Data;
-using TELSALIX.BELBEDOR.AlphaLauncher.Extensions;
-using TELSALIX.BELBEDOR.AlphaLauncher.Win32;
 using TELSALIX.BELBEDOR.AlphaLauncher.Properties;
 
 namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
