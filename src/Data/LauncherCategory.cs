@@ -170,9 +170,6 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Data
             catch (ArgumentException)
             {
             }
-            catch (IOException)
-            {
-            }
 
             for (int i = 0; i < this.Items.Count; i++)
             {
