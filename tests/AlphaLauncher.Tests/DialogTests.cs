@@ -47,5 +47,44 @@ namespace AlphaLauncher.Tests
 				form.Close();
 			}
 		}
+
+		[Fact]
+		public void ItemSettingFormEditsItemAndMarksEmptyName()
+		{
+			using (ItemSettingForm form = new ItemSettingForm())
+			{
+				form.Item = Item("old");
+				form.DefaultName = "old";
+				form.Show();
+				TextBox name = Field<TextBox>(form, "textName");
+
+				name.Text = "new";
+				Assert.Equal("new", form.Item.Name);
+
+				name.Text = "";
+				Assert.NotEqual("", Field<ErrorProvider>(form, "errorItemSetting").GetError(name));
+				form.Close();
+			}
+		}
+
+		[Fact]
+		public void OptionFormAppliesOnlyWhenAsked()
+		{
+			using (OptionForm form = new OptionForm())
+			{
+				form.Show();
+				Field<TabControl>(form, "tabConfig").SelectedIndex = 1;
+				ListView unused = Field<ListView>(form, "listUnusedSystemFolder");
+				string folder = unused.Items[0].SubItems[1].Text;
+				unused.Items[0].Selected = true;
+				Call(form, "buttonAddSystemFolder_Click", null, EventArgs.Empty);
+				Assert.Equal(1, Field<ListView>(form, "listUsingSystemFolder").Items.Count);
+
+				Assert.Empty(Settings.SystemFolder.Folders);
+				form.ApplyCurrentSettings();
+				Assert.Equal(new[] { folder }, Settings.SystemFolder.Folders.ToArray());
+				form.Close();
+			}
+		}
 	}
 }
