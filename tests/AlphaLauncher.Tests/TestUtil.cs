@@ -59,16 +59,13 @@ namespace AlphaLauncher.Tests
 		/// </summary>
 		protected static void Answer(DialogResult result, Action action)
 		{
-			List<Form> before = new List<Form>();
-			foreach (Form f in Application.OpenForms)
-				before.Add(f);
-
+			List<Form> before = OpenForms();
 			using (Timer timer = new Timer())
 			{
 				timer.Interval = 50;
 				timer.Tick += delegate
 				{
-					foreach (Form f in new List<Form>(EnumerateForms()))
+					foreach (Form f in OpenForms())
 					{
 						if (!before.Contains(f) && f.Modal)
 							f.DialogResult = result;
@@ -79,10 +76,15 @@ namespace AlphaLauncher.Tests
 			}
 		}
 
-		private static IEnumerable<Form> EnumerateForms()
+		/// <summary>
+		/// 開いているフォームの一覧を複製して取得する
+		/// </summary>
+		private static List<Form> OpenForms()
 		{
+			List<Form> forms = new List<Form>();
 			foreach (Form f in Application.OpenForms)
-				yield return f;
+				forms.Add(f);
+			return forms;
 		}
 
 		/// <summary>
