@@ -145,9 +145,11 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Data
             using (Bitmap icon = this.Items[index].GetIconBitmap())
             using (Graphics g = Graphics.FromImage(_iconCache))
             {
-                // 古いアイコンを残さないよう、セルごと置き換える
+                // 古いアイコンを残さないよう、セルごと置き換える (Mono の GDI+ は SourceCopy を画像全体に及ぼすため、セルに限る)
+                Rectangle cell = new Rectangle(index * ICON_SIZE, 0, ICON_SIZE, ICON_SIZE);
+                g.SetClip(cell);
                 g.CompositingMode = CompositingMode.SourceCopy;
-                g.DrawImage(icon, new Rectangle(index * ICON_SIZE, 0, ICON_SIZE, ICON_SIZE));
+                g.DrawImage(icon, cell);
             }
             this.Items[index].IconCached = true;
         }

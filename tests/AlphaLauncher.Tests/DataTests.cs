@@ -47,6 +47,18 @@ namespace AlphaLauncher.Tests
 				category.LoadIconCache(i);
 		}
 
+		/// <summary>
+		/// キャッシュの指定セルに透明でない画素があるかどうか
+		/// </summary>
+		private static bool Drawn(LauncherCategory category, int index)
+		{
+			for (int x = index * 32; x < index * 32 + 32; x++)
+				for (int y = 0; y < 32; y++)
+					if (category.IconCache.GetPixel(x, y).A != 0)
+						return true;
+			return false;
+		}
+
 		[Fact]
 		public void ItemListRoundTrip()
 		{
@@ -63,6 +75,8 @@ namespace AlphaLauncher.Tests
 			Settings.Categories.Add(Category("third", "x"));
 			Settings.Categories[2].ID = 3;
 			CacheAll(Settings.Categories[0]);
+			// 後のセルを描いても先のセルのアイコンは残る
+			Assert.True(Drawn(Settings.Categories[0], 0));
 			string path = Path.Combine(Settings.SettingFileDirectory, "roundtrip.xml");
 
 			Assert.True(Settings.SaveItemList(path));
@@ -80,6 +94,7 @@ namespace AlphaLauncher.Tests
 			// アイコンキャッシュはファイルから読み戻され、ファイルが無ければ描き直しになる
 			Assert.Equal("11", Cached(Settings.Categories[0]));
 			Assert.Equal(64, Settings.Categories[0].IconCache.Width);
+			Assert.True(Drawn(Settings.Categories[0], 0));
 			foreach (string file in Directory.GetFiles(Settings.SettingFileDirectory, "*.png"))
 				File.Delete(file);
 			Settings.LoadItemList(path);
