@@ -55,6 +55,24 @@ namespace AlphaLauncher.Tests
 		}
 
 		[Fact]
+		public void AboutBoxShowsProductNameAndVersion()
+		{
+			using (MainForm form = new MainForm())
+			{
+				form.Show();
+
+				Form about = Answer(DialogResult.OK, delegate { Call(form, "menuAbout_Click", null, EventArgs.Empty); })[0];
+
+				// テストからの Application.ProductName はテストのアセンブリを指すので、本体の製品情報と比べる
+				FileVersionInfo product = FileVersionInfo.GetVersionInfo(typeof(AboutForm).Assembly.Location);
+				Assert.IsType<AboutForm>(about);
+				Assert.Equal(product.ProductName, Field<Label>(about, "labelProductName").Text);
+				Assert.Equal("Version " + product.ProductVersion, Field<Label>(about, "labelVersion").Text);
+				form.Close();
+			}
+		}
+
+		[Fact]
 		public void MenuHotKeyShowsContextMenu()
 		{
 			using (MainForm form = new MainForm())

@@ -55,11 +55,12 @@ namespace AlphaLauncher.Tests
 		}
 
 		/// <summary>
-		/// 処理中に開いたモーダルダイアログ (確認のメッセージボックスなど) に result で答える
+		/// 処理中に開いたモーダルダイアログ (確認のメッセージボックスなど) に result で答え、答えたダイアログを返す
 		/// </summary>
-		protected static void Answer(DialogResult result, Action action)
+		protected static List<Form> Answer(DialogResult result, Action action)
 		{
 			List<Form> before = OpenForms();
+			List<Form> answered = new List<Form>();
 			using (Timer timer = new Timer())
 			{
 				timer.Interval = 50;
@@ -68,12 +69,17 @@ namespace AlphaLauncher.Tests
 					foreach (Form f in OpenForms())
 					{
 						if (!before.Contains(f) && f.Modal)
+						{
 							f.DialogResult = result;
+							if (!answered.Contains(f))
+								answered.Add(f);
+						}
 					}
 				};
 				timer.Start();
 				action();
 			}
+			return answered;
 		}
 
 		/// <summary>
