@@ -180,6 +180,9 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 
             listItem.BeginUpdate();
 
+            // 他のスレッドが実行中であれば終了
+            AbortIconLoadThread();
+
             listItem.Items.Clear();
             imageListItem.Images.Clear();
 
@@ -197,13 +200,6 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
             // 項目アイコンをロード
             if (Settings.LoadIconBackground)
             {
-                // 他のスレッドが実行中であれば終了
-                if (iconLoadThread != null
-                    && iconLoadThread.IsAlive)
-                {
-                    iconLoadThread.Abort();
-                }
-
                 // ロードスレッドを生成
                 iconLoadThread = new Thread(new ThreadStart(LoadItemListIcon));
                 iconLoadThread.Name = "Icon loading thread";
@@ -240,19 +236,34 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
+        /// アイコンのロードスレッドが実行中であれば終了し、終了するまで待つ。
+        /// 項目やリストを変更する前に呼び、ロード中のスレッドと同時に触れないようにする。
+        /// </summary>
+        private void AbortIconLoadThread()
+        {
+            if (iconLoadThread != null
+                && iconLoadThread.IsAlive)
+            {
+                iconLoadThread.Abort();
+                iconLoadThread.Join();
+            }
+        }
+
+        /// <summary>
         /// 项目列表图标加载
         /// 当前分类のアイコンキャッシュから各項目のアイコンを切り出してリストに設定する。
         /// </summary>
         private void LoadItemListIcon()
         {
             bool callFromActiveOwner = true;
+            LauncherCategory category = currentCategory;
 
-            for (int i = 0; i < currentCategory.Items.Count; i++)
+            for (int i = 0; i < category.Items.Count; i++)
             {
                 bool loaded = false;
-                if (!currentCategory.Items[i].IconCached)
+                if (!category.Items[i].IconCached)
                 {
-                    currentCategory.LoadIconCache(i);
+                    category.LoadIconCache(i);
                     loaded = true;
                 }
 
@@ -262,7 +273,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
                 {
                     Rectangle dst = new Rectangle(0, 0, 32, 32);
                     Rectangle src = new Rectangle(i * 32, 0, 32, 32);
-                    g.DrawImage(currentCategory.IconCache, dst, src, GraphicsUnit.Pixel);
+                    g.DrawImage(category.IconCache, dst, src, GraphicsUnit.Pixel);
                 }
                 imageListItem.Images[i] = iconBmp;
 
@@ -319,7 +330,8 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         /// </summary>
         private void ItemListForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // メモリ解放
+            // ロード中のスレッドを終了し、メモリ解放
+            AbortIconLoadThread();
             imageListItem.Images.Clear();
             GC.Collect();
         }
@@ -497,6 +509,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 
             if (result == DialogResult.Yes)
             {
+                AbortIconLoadThread();
                 currentCategory.Items.Clear();
 
                 // 项目列表を更新
@@ -709,6 +722,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
                 form.DefaultName = item.Name;
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
+                    AbortIconLoadThread();
                     currentCategory.AddItem(form.Item);
                     UpdateItemList();
                 }
@@ -735,6 +749,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
                 form.DefaultName = item.Name;
                 if (form.ShowDialog(this) == DialogResult.OK)
                 {
+                    AbortIconLoadThread();
                     currentCategory.ReplaceItemAt(index, form.Item);
                     UpdateItemList();
                 }
@@ -784,6 +799,10 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
                         }
 
                         // 复制先の分類に登録
+                        if (form.Category == currentCategory)
+                        {
+                            AbortIconLoadThread();
+                        }
                         form.Category.AddItems(items);
 
                         // 同一分類の場合は、表示を更新
@@ -842,6 +861,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
                         }
 
                         // 移動先の分類に登録
+                        AbortIconLoadThread();
                         form.Category.AddItems(items);
 
                         // 選択している項目を削除
@@ -878,6 +898,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 
             if (result == DialogResult.Yes)
             {
+                AbortIconLoadThread();
                 currentCategory.RemoveItems(listItem.SelectedIndices);
                 UpdateItemList();
             }
@@ -904,6 +925,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 
             SetStatus(MSG_SORTING);
 
+            AbortIconLoadThread();
             currentCategory.SortItem(LauncherItemSortOrder.NameAscend);
             UpdateItemList();
 
@@ -923,6 +945,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 
             SetStatus(MSG_SORTING);
 
+            AbortIconLoadThread();
             currentCategory.SortItem(LauncherItemSortOrder.NameDescend);
             UpdateItemList();
 
@@ -949,6 +972,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
             int selectedIndex = listItem.SelectedIndices[0];
             if (selectedIndex > 0)
             {
+                AbortIconLoadThread();
                 currentCategory.SwapItem(
                     selectedIndex - 1, selectedIndex);
                 UpdateItemList();
@@ -976,6 +1000,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
             int selectedIndex = listItem.SelectedIndices[0];
             if (selectedIndex < (currentCategory.Items.Count - 1))
             {
+                AbortIconLoadThread();
                 currentCategory.SwapItem(
                     selectedIndex, selectedIndex + 1);
                 UpdateItemList();
@@ -1065,6 +1090,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
                 }
 
                 // 項目を登録
+                AbortIconLoadThread();
                 currentCategory.AddItems(items);
 
                 // リストの表示を更新

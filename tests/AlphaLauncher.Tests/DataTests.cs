@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using TELSALIX.BELBEDOR.AlphaLauncher;
 using TELSALIX.BELBEDOR.AlphaLauncher.Data;
@@ -209,6 +210,42 @@ namespace AlphaLauncher.Tests
 			Assert.Equal(new[] { "c1", "c2" }, Settings.Categories.ConvertAll(c => c.Name).ToArray());
 			Assert.Equal(Color.Blue.ToArgb(), Settings.Categories[0].IconCache.GetPixel(0, 0).ToArgb());
 			Assert.Equal(Color.Lime.ToArgb(), Settings.Categories[1].IconCache.GetPixel(0, 0).ToArgb());
+		}
+
+		[Fact]
+		public void BackgroundIconLoadKeepsToShownCategoryAndStopsOnClose()
+		{
+			// ファイルの項目 (アイコンあり) を読み込み中に、フォルダの項目 (空白のアイコン) のカテゴリーへ切り替える
+			Settings.LoadIconBackground = true;
+			Settings.Categories.Clear();
+			Settings.Categories.Add(Category("files", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12", "13", "14", "15", "16"));
+			Settings.Categories.Add(Category("folders", "a", "b", "c"));
+			Settings.Categories[0].Items.ForEach(item => item.ExePath = "/usr/bin/env");
+			Settings.Categories[1].Items.ForEach(item => item.ExePath = "/tmp");
+
+			using (ItemListForm form = new ItemListForm())
+			{
+				form.Show();
+				ListBox categories = Field<ListBox>(form, "listCategory");
+				Thread filesLoader = Field<Thread>(form, "iconLoadThread");
+				categories.SelectedIndex = 1;
+				Assert.False(filesLoader.IsAlive);
+
+				// ロードスレッドはリストの更新を UI スレッドに頼むので、両方が終わるまでメッセージを回す
+				Thread foldersLoader = Field<Thread>(form, "iconLoadThread");
+				while (filesLoader.IsAlive || foldersLoader.IsAlive)
+					Application.DoEvents();
+				ImageList images = Field<ImageList>(form, "imageListItem");
+				Assert.Equal(3, images.Images.Count);
+				foreach (Image image in images.Images)
+					Assert.Equal(0, ((Bitmap)image).GetPixel(16, 16).A);
+
+				// 読み込み中に閉じると、ロードスレッドも終わっている
+				categories.SelectedIndex = 0;
+				Thread loader = Field<Thread>(form, "iconLoadThread");
+				form.Close();
+				Assert.False(loader.IsAlive);
+			}
 		}
 	}
 }
