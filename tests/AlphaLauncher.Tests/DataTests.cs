@@ -231,9 +231,9 @@ namespace AlphaLauncher.Tests
 				categories.SelectedIndex = 1;
 				Assert.False(filesLoader.IsAlive);
 
-				// ロードスレッドはリストの更新を UI スレッドに頼むので、両方が終わるまでメッセージを回す
+				// ロードスレッドはリストの更新を UI スレッドに頼むので、終わるまでメッセージを回す
 				Thread foldersLoader = Field<Thread>(form, "iconLoadThread");
-				while (filesLoader.IsAlive || foldersLoader.IsAlive)
+				while (foldersLoader.IsAlive)
 					Application.DoEvents();
 				ImageList images = Field<ImageList>(form, "imageListItem");
 				Assert.Equal(3, images.Images.Count);
