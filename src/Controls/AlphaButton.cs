@@ -240,7 +240,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
                 CreateParams cp = base.CreateParams;
 
                 // レイヤードWindowsを実現する
-                cp.ExStyle |= (int)(0x00000020 /*WS_EX_TRANSPARENT*/ | 0x00080000 /*WS_EX_LAYERED*/);
+                cp.ExStyle |= WinAPI.WS_EX_TRANSPARENT | WinAPI.WS_EX_LAYERED;
 
                 return cp;
             }
@@ -252,13 +252,10 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
         /// <param name="message">ウィンドウメッセージ</param>
         protected override void WndProc(ref Message message)
         {
-            const int WM_NCHITTEST = 0x84;
-            const int HTCAPTION = 0x2;
-
-            if (message.Msg == WM_NCHITTEST)
+            if (message.Msg == WinAPI.WM_NCHITTEST)
             {
                 // ドラッグで移動可能にする。
-                message.Result = (IntPtr)HTCAPTION;
+                message.Result = (IntPtr)WinAPI.HTCAPTION;
                 return;
             }
 

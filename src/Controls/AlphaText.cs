@@ -225,7 +225,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
 			get
 			{
 				CreateParams ret = base.CreateParams;
-				ret.ExStyle |= (int) (WinAPI.WS_EX_LAYERED);
+				ret.ExStyle |= WinAPI.WS_EX_LAYERED;
 				return( ret );
 			}
 		}
@@ -237,11 +237,11 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
 		{
 			switch( message.Msg )
 			{
-				case 132:
-					message.Result = (IntPtr) ( 2 );
+				case WinAPI.WM_NCHITTEST:
+					message.Result = (IntPtr) WinAPI.HTCAPTION;
 					break;
-				case 3:
-				case 163:
+				case WinAPI.WM_MOVE:
+				case WinAPI.WM_NCLBUTTONDBLCLK:
 					return;
 				default:
 					break;

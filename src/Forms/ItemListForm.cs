@@ -88,8 +88,8 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         private void UpdateCategoryCommandEnabled()
         {
             bool itemSelected = (listCategory.SelectedIndex >= 0);
-            bool maxCategories = (Settings.Categories.Count >= 99);
-            bool minCategories = (Settings.Categories.Count <= 1);
+            bool maxCategories = (Settings.Categories.Count >= Settings.MAX_CATEGORY_NUMBER);
+            bool minCategories = (Settings.Categories.Count <= Settings.MIN_CATEGORY_NUMBER);
 
             buttonCategoryAdd.Enabled = !maxCategories;
             buttonCategoryEdit.Enabled = itemSelected;
@@ -160,7 +160,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 
             listCategory.EndUpdate();
 
-            labelCategoryCount.Text = Settings.Categories.Count + "/" + 99;
+            labelCategoryCount.Text = Settings.Categories.Count + "/" + Settings.MAX_CATEGORY_NUMBER;
 
             SetStatus(MSG_DONE);
         }
@@ -368,7 +368,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         /// <param name="e"></param>
         private void buttonCategoryAdd_Click(object sender, EventArgs e)
         {
-            if (Settings.Categories.Count >= 99)
+            if (Settings.Categories.Count >= Settings.MAX_CATEGORY_NUMBER)
             {
                 MessageBox.Show("これ以上カテゴリーを作成することはできません。"
                     , "カテゴリー数最大", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -424,7 +424,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         /// <param name="e"></param>
         private void buttonCategoryCopy_Click(object sender, EventArgs e)
         {
-            if (Settings.Categories.Count >= 99)
+            if (Settings.Categories.Count >= Settings.MAX_CATEGORY_NUMBER)
             {
                 MessageBox.Show("これ以上カテゴリーを作成することはできません。"
                     , "カテゴリー数最大", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -450,7 +450,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         /// <param name="e"></param>
         private void buttonCategoryDelete_Click(object sender, EventArgs e)
         {
-            if (Settings.Categories.Count == 1)
+            if (Settings.Categories.Count == Settings.MIN_CATEGORY_NUMBER)
             {
                 MessageBox.Show("これ以上カテゴリーを削除することはできません。"
                     , "カテゴリー削除不可能", MessageBoxButtons.OK, MessageBoxIcon.Error);

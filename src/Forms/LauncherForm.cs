@@ -659,7 +659,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 			{
 				CreateParams cp = base.CreateParams;
 				cp.ExStyle = cp.ExStyle | WinAPI.WS_EX_LAYERED;
-				cp.Style = cp.Style & ~0x00040000;
+				cp.Style = cp.Style & ~WinAPI.WS_THICKFRAME;
 				return cp;
 			}
 		}

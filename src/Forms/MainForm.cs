@@ -333,12 +333,12 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
                 switch ((int)m.WParam)
                 {
                     // ランチャのホットキーの場合
-                    case 1:
+                    case WinAPI.LAUNCHER_HOTKEY_ID:
                         // ランチャ起動処理
                         this.menuLaunch.PerformClick();
                         break;
                     // メニューのホットキーの場合
-                    case 2:
+                    case WinAPI.MENU_HOTKEY_ID:
                         // タスクトレイのAlphaLauncherアイコンを
                         // 右クリックした時と同じコンテキストメニュー表示
                         // 非アクティブ時は上手く表示されないのでこっちが最前列に出てくるように
@@ -386,18 +386,18 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         private void UpdateHotKey()
         {
             // もし既にキー登録済みだった時（保険）
-            WinAPI.UnregisterHotKey(Handle, 1);
-            WinAPI.UnregisterHotKey(Handle, 2);
+            WinAPI.UnregisterHotKey(Handle, WinAPI.LAUNCHER_HOTKEY_ID);
+            WinAPI.UnregisterHotKey(Handle, WinAPI.MENU_HOTKEY_ID);
 
             // ランチャホットキー登録
             if (Settings.UseLauncherHotKey == true)
             {
-                WinAPI.RegisterHotKey(Handle, 1, Settings.LauncherHotKey.GetModValue(), (int)(Settings.LauncherHotKey.KeyCode));
+                WinAPI.RegisterHotKey(Handle, WinAPI.LAUNCHER_HOTKEY_ID, Settings.LauncherHotKey.GetModValue(), (int)(Settings.LauncherHotKey.KeyCode));
             }
             // メニューホットキー登録
             if (Settings.UseMenuHotKey == true)
             {
-                WinAPI.RegisterHotKey(Handle, 2, Settings.MenuHotKey.GetModValue(), (int)(Settings.MenuHotKey.KeyCode));
+                WinAPI.RegisterHotKey(Handle, WinAPI.MENU_HOTKEY_ID, Settings.MenuHotKey.GetModValue(), (int)(Settings.MenuHotKey.KeyCode));
             }
         }
         /// <summary>
@@ -489,8 +489,8 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
             // カテゴリクリア
             Settings.ClearCategory();
             // ホットキー登録解除
-            WinAPI.UnregisterHotKey(Handle, 1);
-            WinAPI.UnregisterHotKey(Handle, 2);
+            WinAPI.UnregisterHotKey(Handle, WinAPI.LAUNCHER_HOTKEY_ID);
+            WinAPI.UnregisterHotKey(Handle, WinAPI.MENU_HOTKEY_ID);
         }
         /// <summary>
         /// ランチャ起動ボタンが選択された時の処理です
