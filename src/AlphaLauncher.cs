@@ -904,7 +904,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
 		/// </summary>
 		/// <param name="form">位置を適用するフォーム</param>
 		/// <returns>生成したPOINT</returns>
-		private static WinAPI.POINT InitFormPositon(Form form)
+		private static WinAPI.POINT InitFormPosition(Form form)
 		{
 			return new WinAPI.POINT()
 			{
@@ -947,7 +947,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
 		/// POINT構造体の初期化。こういったらなんだけど定型文(´・ω・`)
 		/// </summary>
 		/// <returns>生成したPOINT</returns>
-		private static WinAPI.POINT InitSurfacePositon()
+		private static WinAPI.POINT InitSurfacePosition()
 		{
 			return new WinAPI.POINT()
 			{
@@ -996,8 +996,8 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
 
 				// Applyに使う各種データを初期化
 				WinAPI.SIZE sizeWin = InitSurfaceSize(bmp);
-				WinAPI.POINT posWnd = InitSurfacePositon(); // 固定
-				WinAPI.POINT posForm = InitFormPositon(form);
+				WinAPI.POINT posWnd = InitSurfacePosition(); // 固定
+				WinAPI.POINT posForm = InitFormPosition(form);
 				WinAPI.BLENDFUNCTION blend = InitBlendFunction(Convert.ToByte(alpha));
 
 				//レイヤードウィンドウのアトリビュートを設定する。画像に展開してないなりの透過度適用。

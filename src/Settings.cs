@@ -417,7 +417,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher
 				case ElementName.CategorizeNumber:
 					CategorizeNumber	= int.Parse( reader.GetAttribute( AttributeName.Value ) );
 					break;
-				case ElementName.HotKey_Launcer:
+				case ElementName.HotKey_Launcher:
 					UseLauncherHotKey	= bool.Parse( reader.GetAttribute( AttributeName.Enabled ) );
 					LauncherHotKey.Control= bool.Parse( reader.GetAttribute( "control" ) );
 					LauncherHotKey.Alt	= bool.Parse( reader.GetAttribute( "alt" ) );
@@ -496,7 +496,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher
 				writer.WriteAttributeString( AttributeName.Value, CategorizeNumber.ToString() );
 				writer.WriteEndElement();
 				writer.WriteStartElement( ElementName.HotKey );
-				writer.WriteStartElement( ElementName.HotKey_Launcer );
+				writer.WriteStartElement( ElementName.HotKey_Launcher );
 				writer.WriteAttributeString( AttributeName.Enabled, UseLauncherHotKey.ToString() );
 				writer.WriteAttributeString( "control", LauncherHotKey.Control.ToString() );
 				writer.WriteAttributeString( "alt", LauncherHotKey.Alt.ToString() );
@@ -555,7 +555,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher
 			internal const string FadeDelay 			= "FadeDelay";
 			internal const string CategorizeNumber 		= "CategorizeNumber";
 			internal const string HotKey				= "HotKey";
-			internal const string HotKey_Launcer		= "Launcher";
+			internal const string HotKey_Launcher		= "Launcher";
 			internal const string HotKey_Menu			= "Menu";
 			internal const string Bounds				= "Bounds";
 			internal const string Bounds_ItemListForm	= "ItemListForm";

@@ -255,7 +255,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         /// </summary>
         private void LoadItemListIcon()
         {
-            bool callFromActiveOwner = true;
+            bool refreshPending = true;
             LauncherCategory category = currentCategory;
 
             for (int i = 0; i < category.Items.Count; i++)
@@ -278,13 +278,13 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
                 imageListItem.Images[i] = iconBmp;
 
                 // バックグラウンドでキャッシュをロードした場合は、その都度リストを更新する。
-                callFromActiveOwner = true;
+                refreshPending = true;
                 if (Settings.LoadIconBackground)
                 {
                     if (loaded)
                     {
-                        this.Invoke(new VoitDelegate(RefreshItemList));
-                        callFromActiveOwner = false;
+                        this.Invoke(new VoidDelegate(RefreshItemList));
+                        refreshPending = false;
                     }
                 }
             }
@@ -292,9 +292,9 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
             //
             // リストの更新がまだの場合は、最後に更新を行なう。
             //
-            if (callFromActiveOwner)
+            if (refreshPending)
             {
-                this.Invoke(new VoitDelegate(RefreshItemList));
+                this.Invoke(new VoidDelegate(RefreshItemList));
             }
 
             SetStatus(MSG_DONE);
@@ -1140,7 +1140,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         /// <summary>
         /// 戻り値のないメソッドを呼び出すデリゲート
         /// </summary>
-        private delegate void VoitDelegate();
+        private delegate void VoidDelegate();
 
         #endregion
     }

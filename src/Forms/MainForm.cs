@@ -355,10 +355,10 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         private void GetSystemFolders()
         {
             // システムフォルダ一旦全削除
-            ToolStripMenuItem w = (ToolStripMenuItem)(this.menuSystemDirList.DropDownItems[0]);
+            ToolStripItem dummyItem = this.menuSystemDirList.DropDownItems[0];
             this.menuSystemDirList.DropDownItems.Clear();
-            menuSystemDirList.DropDownItems.Add(w);
-            w.Visible = false;
+            menuSystemDirList.DropDownItems.Add(dummyItem);
+            dummyItem.Visible = false;
             // ツールメニュー内に追加するアイテムを作成
             foreach (string folder in Settings.SystemFolder.Folders)
             {
@@ -366,12 +366,12 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
                 if ("" != name)
                 {
                     // 新規アイテム作成
-                    ToolStripMenuItem w2 = new ToolStripMenuItem();
-                    w2.Text = name;
-                    w2.Image = this.menuSystemDirList.Image;
-                    w2.Tag = Environment.GetFolderPath((Environment.SpecialFolder)Enum.Parse(typeof(Environment.SpecialFolder), folder));
-                    w2.Click += new EventHandler(this.menuSystemDir_Click);
-                    this.menuSystemDirList.DropDownItems.Add(w2);
+                    ToolStripMenuItem folderItem = new ToolStripMenuItem();
+                    folderItem.Text = name;
+                    folderItem.Image = this.menuSystemDirList.Image;
+                    folderItem.Tag = Environment.GetFolderPath((Environment.SpecialFolder)Enum.Parse(typeof(Environment.SpecialFolder), folder));
+                    folderItem.Click += new EventHandler(this.menuSystemDir_Click);
+                    this.menuSystemDirList.DropDownItems.Add(folderItem);
                 }
             }
             // システムフォルダが無い場合はダミーアイテムを使用
@@ -472,7 +472,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
             // ホットキー登録
             UpdateHotKey();
             // アプリケーションパスを設定
-            (menuOpenExeDir.Tag) = Application.StartupPath;
+            menuOpenExeDir.Tag = Application.StartupPath;
             this.menuOpenExeDir.Click += new EventHandler(this.menuSystemDir_Click);
         }
         /// <summary>

@@ -43,7 +43,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms {
 			this.buttonAddSystemFolder = new System.Windows.Forms.Button();
 			this.label3 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
-			this.taConfigHotKey = new System.Windows.Forms.TabPage();
+			this.tabConfigHotKey = new System.Windows.Forms.TabPage();
 			this.groupLauncherHotKey = new System.Windows.Forms.GroupBox();
 			this.buttonSetLauncherHotKey = new System.Windows.Forms.Button();
 			this.textLauncherHotKey = new System.Windows.Forms.TextBox();
@@ -62,7 +62,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms {
 			this.groupWindowFade.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize) (this.trackFadeDelay)).BeginInit();
 			this.tabConfigSystemFolder.SuspendLayout();
-			this.taConfigHotKey.SuspendLayout();
+			this.tabConfigHotKey.SuspendLayout();
 			this.groupLauncherHotKey.SuspendLayout();
 			this.groupMenuHotKey.SuspendLayout();
 			this.SuspendLayout();
@@ -72,7 +72,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms {
 			this.tabConfig.Appearance = System.Windows.Forms.TabAppearance.FlatButtons;
 			this.tabConfig.Controls.Add(this.tabConfigGeneral);
 			this.tabConfig.Controls.Add(this.tabConfigSystemFolder);
-			this.tabConfig.Controls.Add(this.taConfigHotKey);
+			this.tabConfig.Controls.Add(this.tabConfigHotKey);
 			this.tabConfig.Dock = System.Windows.Forms.DockStyle.Top;
 			this.tabConfig.HotTrack = true;
 			this.tabConfig.Location = new System.Drawing.Point(0, 0);
@@ -360,17 +360,17 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms {
 			this.label2.TabIndex = 0;
 			this.label2.Text = "未使用(&U):";
 			// 
-			// taConfigHotKey
+			// tabConfigHotKey
 			// 
-			this.taConfigHotKey.Controls.Add(this.groupLauncherHotKey);
-			this.taConfigHotKey.Controls.Add(this.groupMenuHotKey);
-			this.taConfigHotKey.Location = new System.Drawing.Point(4, 24);
-			this.taConfigHotKey.Name = "taConfigHotKey";
-			this.taConfigHotKey.Padding = new System.Windows.Forms.Padding(3);
-			this.taConfigHotKey.Size = new System.Drawing.Size(466, 268);
-			this.taConfigHotKey.TabIndex = 2;
-			this.taConfigHotKey.Text = "ホットキー";
-			this.taConfigHotKey.UseVisualStyleBackColor = true;
+			this.tabConfigHotKey.Controls.Add(this.groupLauncherHotKey);
+			this.tabConfigHotKey.Controls.Add(this.groupMenuHotKey);
+			this.tabConfigHotKey.Location = new System.Drawing.Point(4, 24);
+			this.tabConfigHotKey.Name = "tabConfigHotKey";
+			this.tabConfigHotKey.Padding = new System.Windows.Forms.Padding(3);
+			this.tabConfigHotKey.Size = new System.Drawing.Size(466, 268);
+			this.tabConfigHotKey.TabIndex = 2;
+			this.tabConfigHotKey.Text = "ホットキー";
+			this.tabConfigHotKey.UseVisualStyleBackColor = true;
 			// 
 			// groupLauncherHotKey
 			// 
@@ -502,7 +502,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms {
 			this.ShowIcon = false;
 			this.ShowInTaskbar = false;
 			this.Text = "オプション";
-			this.Load += new System.EventHandler(this.ConfigForm_Load);
+			this.Load += new System.EventHandler(this.OptionForm_Load);
 			this.tabConfig.ResumeLayout(false);
 			this.tabConfigGeneral.ResumeLayout(false);
 			this.tabConfigGeneral.PerformLayout();
@@ -512,7 +512,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms {
 			((System.ComponentModel.ISupportInitialize) (this.trackFadeDelay)).EndInit();
 			this.tabConfigSystemFolder.ResumeLayout(false);
 			this.tabConfigSystemFolder.PerformLayout();
-			this.taConfigHotKey.ResumeLayout(false);
+			this.tabConfigHotKey.ResumeLayout(false);
 			this.groupLauncherHotKey.ResumeLayout(false);
 			this.groupLauncherHotKey.PerformLayout();
 			this.groupMenuHotKey.ResumeLayout(false);
@@ -535,7 +535,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms {
 		private System.Windows.Forms.CheckBox checkReplaceYenToSlash;
 		private System.Windows.Forms.CheckBox checkEqualizeIconInterval;
 		private System.Windows.Forms.CheckBox checkLoadIconBackground;
-		private System.Windows.Forms.TabPage taConfigHotKey;
+		private System.Windows.Forms.TabPage tabConfigHotKey;
 		private System.Windows.Forms.GroupBox groupLauncherHotKey;
 		private System.Windows.Forms.Button buttonSetLauncherHotKey;
 		private System.Windows.Forms.TextBox textLauncherHotKey;

@@ -63,7 +63,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms {
 		/// </summary>
 		/// <param name="sender">イベント発生元</param>
 		/// <param name="e">イベント引数</param>
-		private void ConfigForm_Load(object sender, EventArgs e) {
+		private void OptionForm_Load(object sender, EventArgs e) {
 			FormTools.ApplyHelpProviderString(this, this.toolTipConfig, this.helpProviderConfig);
 
 			this.GetCurrentSettings();
@@ -177,11 +177,11 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms {
 		/// 現在の状態に則ったボタンの有効度を適用します。
 		/// </summary>
 		private void UpdateSystemFolderButton() {
-			bool isSelecyedRemovedItem = this.listUnusedSystemFolder.SelectedIndices.Count > 0;
+			bool isSelectedUnusedItem = this.listUnusedSystemFolder.SelectedIndices.Count > 0;
 			bool isSelectedUsedItem = this.listUsingSystemFolder.SelectedIndices.Count > 0;
 			bool isSelectedOnlyOneEntryItem = this.listUsingSystemFolder.SelectedIndices.Count == 1;
 
-			this.buttonAddSystemFolder.Enabled = isSelecyedRemovedItem;
+			this.buttonAddSystemFolder.Enabled = isSelectedUnusedItem;
 			this.buttonRemoveSystemFolder.Enabled = isSelectedUsedItem;
 
 			this.buttonUpSystemFolder.Enabled = isSelectedOnlyOneEntryItem;
