@@ -431,16 +431,16 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Data
         {
             return new LauncherItem()
             {
-                Name = this.Name.Clone() as string,
-                IconPath = this.IconPath.Clone() as string,
+                Name = this.Name,
+                IconPath = this.IconPath,
                 IconIndex = this.IconIndex,
-                ExePath = this.ExePath.Clone() as string,
-                CommandLine = this.CommandLine.Clone() as string,
+                ExePath = this.ExePath,
+                CommandLine = this.CommandLine,
                 UseShellExecute = this.UseShellExecute,
-                Verb = this.Verb.Clone() as string,
+                Verb = this.Verb,
                 WindowStyle = this.WindowStyle,
-                WorkingDirectory = this.WorkingDirectory.Clone() as string,
-                Comment = this.Comment.Clone() as string
+                WorkingDirectory = this.WorkingDirectory,
+                Comment = this.Comment
             };
         }
 

@@ -62,8 +62,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher
 		
 		public static string SettingFileDirectory {
 			get {
-				string directory = Path.Combine( System.Windows.Forms.Application.StartupPath, Path.Combine( SETTING_DIR, System.Environment.UserName ) );
-				return directory;
+				return Path.Combine( System.Windows.Forms.Application.StartupPath, Path.Combine( SETTING_DIR, System.Environment.UserName ) );
 			}
 		}
 		
@@ -93,7 +92,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher
 		/// <summary>
 		/// このオブジェクトを保持する変数です。
 		/// </summary>
-		static List<TELSALIX.BELBEDOR.AlphaLauncher.Data.LauncherCategory>	_categories = null;
+		static List<LauncherCategory>	_categories = null;
 		/// <summary>
 		/// このオブジェクトを保持する変数です。
 		/// </summary>
@@ -158,7 +157,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher
 		/// <summary>
 		/// カテゴリのリストです。
 		/// </summary>
-		public static List<TELSALIX.BELBEDOR.AlphaLauncher.Data.LauncherCategory> Categories {
+		public static List<LauncherCategory> Categories {
 			get { return _categories; }
 			set { _categories = value; }
 		}
@@ -216,8 +215,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher
 		public static int FadeDelay
 		{
 			get { return _fadeDelay; }
-			set { if( value > MIN_FADE_DELAY ) {}
-				_fadeDelay = value; }
+			set { _fadeDelay = value; }
 		}
 		/// <summary>
 		/// 折りたたんで表示するカテゴリの登録数を取得または設定します。
@@ -311,8 +309,8 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher
 		public static void Initialize()
 		{
 			ClearCategory();
-			Categories					= new List<TELSALIX.BELBEDOR.AlphaLauncher.Data.LauncherCategory>();
-			Categories.Add( new TELSALIX.BELBEDOR.AlphaLauncher.Data.LauncherCategory("Category-01") );
+			Categories					= new List<LauncherCategory>();
+			Categories.Add( new LauncherCategory("Category-01") );
 			Categories[0].ID				= 1;
 			CurrentCategory				= 0;
 			ShowProgress				= DefaultValue.ShowProgress;
@@ -337,7 +335,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher
 		{
 			if( Categories != null )
 			{
-				foreach( TELSALIX.BELBEDOR.AlphaLauncher.Data.LauncherCategory category in Categories )
+				foreach( LauncherCategory category in Categories )
 				{
 					category.Dispose();
 				}
@@ -591,7 +589,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher
 					{
 						if( reader.NodeType == XmlNodeType.Element && ElementName.Category.Equals( reader.LocalName ) )
 						{
-							TELSALIX.BELBEDOR.AlphaLauncher.Data.LauncherCategory category = new TELSALIX.BELBEDOR.AlphaLauncher.Data.LauncherCategory();
+							LauncherCategory category = new LauncherCategory();
 							category.Load( reader );
 							category.ID		 = Categories.Count+1;
 							category.LoadIconCacheFile();
@@ -637,7 +635,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher
 				writer.WriteComment( XML_HEAD_COMMENT );
 				writer.WriteStartElement( ElementName.ItemList );
 				
-				foreach( TELSALIX.BELBEDOR.AlphaLauncher.Data.LauncherCategory category in Categories )
+				foreach( LauncherCategory category in Categories )
 				{
 					category.Save( writer );
 					category.SaveIconCacheFile();
