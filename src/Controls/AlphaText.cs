@@ -7,35 +7,35 @@ using TELSALIX.BELBEDOR.AlphaLauncher.Forms;
 namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
 {
 	/// <summary>
-	/// LayeredWindows 谷厩
+	/// LayeredWindows で影付きの文字列を描くフォーム
 	/// </summary>
 	public class AlphaText : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// ⻻佶盾峨
+		/// 描画する前景のビットマップ
 		/// </summary>
 		private Bitmap foreGroundBitmap;
 		/// <summary>
-		/// 露肝霞嶷
+		/// 透過度 (0-255)
 		/// </summary>
 		private int alpha;
         /// <summary>
-        /// 崚方凋昇
+        /// 背景のビットマップ
         /// </summary>
         private Bitmap _baseBitmap;
         
         private string _text;
         /// <summary>
-        /// LauncherForm 狛
+        /// 親となる LauncherForm
         /// </summary>
         private LauncherForm _launcher;
 		/// <summary>
-		/// 坤宜方潮曳狛
+		/// 必要なデザイナ変数
 		/// </summary>
 		private System.ComponentModel.IContainer components;
 
         /// <summary>
-        /// 打含俊方
+        /// 使用中のリソースをすべてクリーンアップする
         /// </summary>
         protected override void Dispose( bool disposing ) 
 		{
@@ -51,8 +51,8 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
 
 		#region Windows Form Designer generated code
 		/// <summary>
-		/// 忽鉦⻎霽頁阨設?参函?では繁修蛍眉音。
-		/// これらの葎禾を恷臥、Form秘Code Editorで匯殻場⁇か、寄稲する反協は禿揖しないでください。
+		/// デザイナ サポートに必要なメソッドです。
+		/// このメソッドの内容をコード エディタで変更しないでください。
 		/// </summary>
 		private void InitializeComponent()
 		{ 
@@ -80,12 +80,12 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
 		}
 		#endregion
 		/// <summary>
-		/// 佩鍍尖俊
+		/// 画面を更新するデリゲート
 		/// </summary>
 		private delegate void UpdateDelegate();
 
 		/// <summary>
-		/// 悶⻎霽頁
+		/// AlphaText の新しいインスタンスを初期化する
 		/// </summary>
 		public AlphaText()
 		{
@@ -100,7 +100,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
 		}
 		
         /// <summary>
-        /// 崚方凋昇
+        /// 背景のビットマップを取得/設定する
         /// </summary>
         public Bitmap BaseBitmap
         {
@@ -115,7 +115,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
             }
         }
 		/// <summary>
-		/// 崚方朔気尖旗
+		/// 表示する文字列を取得/設定する
 		/// </summary>
 		public string Text
 		{
@@ -131,7 +131,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
 			}
 		}
 		/// <summary>
-		/// Launcher尖旗
+		/// 親となるランチャフォームを取得/設定する
 		/// </summary>
 		public LauncherForm Launcher
 		{
@@ -146,9 +146,9 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
 			}
 		}
 		/// <summary>
-		/// 崚方凋昇函⻷魁鞭旗
+		/// 前景のビットマップを描き直す
 		/// </summary>
-		/// <param name="baseChanged">崚方凋昇葎true社、魁鞭社Bitmap僕繁屎泌</param>
+		/// <param name="baseChanged">背景のビットマップが変わった場合は true。前景のビットマップを作り直す</param>
 		private void UpdateImage(bool baseChanged)
 		{
 			if( BaseBitmap == null )
@@ -157,8 +157,8 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
 			}
 			if( baseChanged )
 			{
-				//壓⻎霽頁墹函峺
-				//Bitmap僕繁糞曳純銘墹糧
+				//背景が変わったので
+				//前景のビットマップを背景の大きさで作り直す
 				foreGroundBitmap.Dispose();
 				foreGroundBitmap = new Bitmap( BaseBitmap.Width, BaseBitmap.Height );
 				this.Size = BaseBitmap.Size;
@@ -166,28 +166,28 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
 			}
 			using (Graphics g = Graphics.FromImage( foreGroundBitmap ))
 			{
-				//擦兆忽鉦蛍尅砿劔
+				//背景を描く
 				g.Clear( Color.Transparent );
 				g.DrawImageUnscaled( BaseBitmap, 0, 0 );
 				
 				
-				//⻻佶朔気坪価珊％
+				//文字列を中央に配置する
 				Font font=this.Font;
 				Size textSize = TextRenderer.MeasureText( Text, font );
 				Point textPosition = new Point(
 					(this.Width-textSize.Width)/2,
 					(this.Height-textSize.Height)/2);
 				Point textShadowPosition = new Point( textPosition.X+1, textPosition.Y+1 );
-				//猟⻑
+				//影
 				TextRenderer.DrawText( g, Text, font, textShadowPosition, Color.Black );
-				//ん備
+				//文字
 				TextRenderer.DrawText( g, Text, font, textPosition, this.ForeColor );
 			}
             
 			this.Update();
 		}
 		/// <summary>
-		/// 露肝霞恂加
+		/// 透過度を設定する
 		/// </summary>
 		/// <param name="op">0.0-1.0</param>
 		public void SetOpacity( double op )
@@ -196,14 +196,14 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
 			this.Update();
 		}
 		/// <summary>
-		/// ⻎霽頁忽鉦仂
+		/// フォームが閉じられたとき
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
 		private void AlphaText_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
-			//壓⻎霽頁⻎蛍胆Bitmap尖旗戦僕
-            //幣議⻎霽頁咐篤隔議賦
+			//前景のビットマップを解放する
+            //ランチャが終了中でなければ、ランチャも閉じる
 			this.foreGroundBitmap.Dispose();
 			if( this.Launcher.Closing == false )
 			{
@@ -211,14 +211,14 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
 			}
 		}
 		/// <summary>
-		/// 佩鍍郡斤
+		/// 前景のビットマップをレイヤードウィンドウに反映する
 		/// </summary>
 		private void Update()
 		{
 			LayeredWindow.SelectBitmap( this, this.foreGroundBitmap, this.alpha );
 		}
 		/// <summary>
-		/// 手蛍岬仂.....LayeredWindow.SelectBitmap 憲送
+		/// レイヤードウィンドウのスタイルを設定する (LayeredWindow.SelectBitmap に必要)
 		/// </summary>
 		protected override CreateParams CreateParams
 		{
@@ -230,7 +230,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
 			}
 		}
 		/// <summary>
-		/// 慧誼Double 崢 Alt 観
+		/// クリックをタイトルバーとして扱い、移動とダブルクリックのメッセージは処理しない
 		/// </summary>
 		/// <param name="message"></param>
 		protected override void WndProc( ref System.Windows.Forms.Message message )

@@ -6,11 +6,11 @@ using TELSALIX.BELBEDOR.AlphaLauncher.Data;
 namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 {
 	/// <summary>
-	/// 労杉亜悟議匯殻佩障成フォーム
+	/// ホットキーを設定するフォーム
 	/// </summary>
 	public class HotKeyForm : System.Windows.Forms.Form
 	{
-		#region 巷肇 - Win Form 汽危
+		#region フィールド - Windows フォームのコントロール
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.GroupBox groupHotKey;
 		private System.Windows.Forms.Button buttonOK;
@@ -26,11 +26,9 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 		#endregion
 
 		/// <summary>
-		/// 辛參吉納軸
+		/// 使用中のリソースをすべてクリーンアップする
 		/// </summary>
-		/// <param name="disposing">Dispose五 Y則
-		///   Y利転鷹粁業apse五Dispose五Y則
-		///   crap序鯉転鷹粁業姻皚査栽Dispose。</param>
+		/// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false</param>
 		protected override void Dispose( bool disposing )
 		{
 			if( disposing )
@@ -46,8 +44,8 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 
 		#region Windows Form Designer generated code
 		/// <summary>
-		/// 忽鉦⻎霽頁阨設?参函?では繁修蛍眉音。
-		/// これらの葎禾を恷臥、Form秘Code Editorで匯殻場⁇か、寄稲する反協は禿揖しないでください。
+		/// デザイナ サポートに必要なメソッドです。
+		/// このメソッドの内容をコード エディタで変更しないでください。
 		/// </summary>
 		private void InitializeComponent()
 		{
@@ -197,16 +195,16 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 		#endregion
 
 		/// <summary>
-		/// 傾含悶塀
+		/// HotKeyForm の新しいインスタンスを初期化する
 		/// </summary>
 		public HotKeyForm()
 		{
 			this.InitializeComponent();
 		}
 		/// <summary>
-		/// ホットキー忖秤揖弖尖を布協する
+		/// ホットキー情報をフォームに設定する
 		/// </summary>
-		/// <param name="info">ホットキー忖秤</param>
+		/// <param name="info">ホットキー情報</param>
 		public void SetHotKeyInfo(HotKeyInfo info)
 		{
 			this.checkControl.Checked = info.Control;
@@ -215,9 +213,9 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 			this.textKeyCode.Text = info.KeyCode.ToString();
 		}
 		/// <summary>
-		/// ホットキー忖秤揖弖尖を函迄する
+		/// フォームからホットキー情報を取得する
 		/// </summary>
-		/// <returns>函迄したホットキー忖秤</returns>
+		/// <returns>取得したホットキー情報</returns>
 		public HotKeyInfo GetHotKeyInfo()
 		{
 			return new HotKeyInfo
@@ -232,41 +230,41 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 		/// <summary>
 		/// Load イベント
 		/// </summary>
-		/// <param name="sender">抄⊃秦乎</param>
-		/// <param name="e">秦乎⑷幹秀</param>
+		/// <param name="sender">イベント発生オブジェクト</param>
+		/// <param name="e">イベントデータ</param>
 		private void HotKeyForm_Load(object sender, System.EventArgs e)
 		{
 			FormTools.ApplyHelpProviderString(this, this.toolTipHotkey, this.helpProviderHotKey);
 		}
 		/// <summary>
-		/// Keydown秦乎⑷
+		/// textKeyCode KeyDown イベント
 		/// </summary>
-		/// <param name="sender">抄⊃秦乎</param>
-		/// <param name="e">秦乎⑷幹秀</param>
+		/// <param name="sender">イベント発生オブジェクト</param>
+		/// <param name="e">イベントデータ</param>
 		private void textKeyCode_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// 匯殻徨⽷公Dを兆荷喘器方
+			// 修飾キーなしで押されたキーをキーコードとして表示する
 			if (e.Modifiers == 0 && e.KeyCode != Keys.None)
 			{
 				((TextBox)sender).Text = e.KeyCode.ToString();
 			}
-			// KeydownがC.cachedPulldown化せぬよう囮楚
+			// 押されたキーが文字として入力されないようにする
 			e.SuppressKeyPress = true;
 		}
 		/// <summary>
-		/// textKeyCode Enter 秦乎⑷
+		/// textKeyCode Enter イベント
 		/// </summary>
-		/// <param name="sender">抄⊃秦乎</param>
-		/// <param name="e">秦乎⑷幹秀</param>
+		/// <param name="sender">イベント発生オブジェクト</param>
+		/// <param name="e">イベントデータ</param>
 		private void textKeyCode_Enter(object sender, System.EventArgs e)
 		{
 			this.labelKeyMessage.Visible = true;
 		}
 		/// <summary>
-		/// textKeyCode Leave 秦乎⑷
+		/// textKeyCode Leave イベント
 		/// </summary>
-		/// <param name="sender">抄⊃秦乎</param>
-		/// <param name="e">秦乎⑷幹秀</param>
+		/// <param name="sender">イベント発生オブジェクト</param>
+		/// <param name="e">イベントデータ</param>
 		private void textKeyCode_Leave(object sender, System.EventArgs e)
 		{
 			this.labelKeyMessage.Visible = false;
