@@ -11,61 +11,61 @@ using System.Resources;
 namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 {
     /// <summary>
-    /// 项目列表窗体类
-    /// 提供启动器配置的编辑界面，包括分类和项目的管理
-    /// 支持分类的添加、编辑、删除、排序等操作
-    /// 支持项目的添加、编辑、删除、复制、移动等操作
-    /// 支持图标异步加载和拖拽操作
+    /// 登録項目の編集フォーム
+    /// ランチャの分類と項目を編集する画面を提供する
+    /// 分類の追加、編集、削除、並べ替えなど
+    /// 項目の追加、編集、削除、複製、移動など
+    /// アイコンのバックグラウンド読み込みとドラッグアンドドロップに対応する
     /// </summary>
     public partial class ItemListForm : Form
     {
         /// <summary>
-        /// 正常状态背景颜色
+        /// 通常時の背景色
         /// </summary>
         private static readonly Color NORMAL_BACK_COLOR = SystemColors.Window;
 
         /// <summary>
-        /// 激活状态背景颜色
+        /// アクティブ時の背景色
         /// </summary>
         private static readonly Color ACTIVE_BACK_COLOR = Color.LightCyan;
 
         /// <summary>
-        /// 排序中状态消息
+        /// ソート中のステータスメッセージ
         /// </summary>
         private const string MSG_SORTING = "Sorting...";
 
         /// <summary>
-        /// 添加中状态消息
+        /// 追加中のステータスメッセージ
         /// </summary>
         private const string MSG_ADDING = "Adding...";
 
         /// <summary>
-        /// 完成状态消息
+        /// 完了のステータスメッセージ
         /// </summary>
         private const string MSG_DONE = "Done.";
 
         /// <summary>
-        /// 项目超限提示消息
+        /// 項目数が上限を超えたときのメッセージ
         /// </summary>
         private const string MSG_ITEM_OVER = " ※登録項目数が限界を超えています。";
 
         /// <summary>
-        /// 当前选中的分类
+        /// 選択中の分類
         /// </summary>
         private LauncherCategory currentCategory = null;
 
         /// <summary>
-        /// 图标加载线程
+        /// アイコンのロードスレッド
         /// </summary>
         private Thread iconLoadThread = null;
 
         /// <summary>
-        /// 上次选中的分类索引
+        /// 前回選択した分類のインデックス
         /// </summary>
         private int lastCategoryIndex = -1;
 
         /// <summary>
-        /// 初始化项目列表窗体的新实例
+        /// ItemListForm の新しいインスタンスを初期化する
         /// </summary>
         public ItemListForm()
         {
@@ -73,17 +73,17 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 设置状态栏文本
+        /// ステータスバーの文字列を設定する
         /// </summary>
-        /// <param name="statusText">状态文本</param>
+        /// <param name="statusText">ステータス文字列</param>
         private void SetStatus(string statusText)
         {
             statusLabel.Text = statusText;
         }
 
         /// <summary>
-        /// 更新分类命令的可用状态
-        /// 根据当前分类数量和选中状态更新按钮和菜单项的启用状态
+        /// 分類のコマンドの有効状態を更新する
+        /// 分類の数と選択状態に応じて、ボタンとメニューの有効状態を更新する
         /// </summary>
         private void UpdateCategoryCommandEnabled()
         {
@@ -109,8 +109,8 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 更新项目命令的可用状态
-        /// 根据当前项目数量和选中状态更新按钮和菜单项的启用状态
+        /// 項目のコマンドの有効状態を更新する
+        /// 項目の数と選択状態に応じて、ボタンとメニューの有効状態を更新する
         /// </summary>
         private void UpdateItemCommandEnabled()
         {
@@ -137,8 +137,8 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 更新分类列表显示
-        /// 刷新分类列表的内容，更新选中状态和计数显示
+        /// 分類リストの表示を更新する
+        /// 分類リストの内容、選択状態と分類数の表示を更新する
         /// </summary>
         private void UpdateCategoryList()
         {
@@ -166,8 +166,8 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 更新项目列表显示
-        /// 刷新当前分类下的项目列表，加载项目图标
+        /// 項目リストの表示を更新する
+        /// 選択中の分類の項目リストを作り直し、項目のアイコンをロードする
         /// </summary>
         private void UpdateItemList()
         {
@@ -250,8 +250,8 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 项目列表图标加载
-        /// 当前分类のアイコンキャッシュから各項目のアイコンを切り出してリストに設定する。
+        /// 項目リストのアイコンのロード
+        /// 選択中の分類のアイコンキャッシュから各項目のアイコンを切り出してリストに設定する。
         /// </summary>
         private void LoadItemListIcon()
         {
@@ -301,8 +301,8 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 刷新项目列表
-        /// 刷新项目列表控件的显示
+        /// 項目リストを再描画する
+        /// 項目リストのコントロールを再描画する
         /// </summary>
         private void RefreshItemList()
         {
@@ -444,7 +444,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 删除当前选择的分类。
+        /// 選択した分類を削除する。
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -490,7 +490,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 当前选择的分类の内容をクリアする。
+        /// 選択した分類の内容をクリアする。
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -512,7 +512,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
                 AbortIconLoadThread();
                 currentCategory.Items.Clear();
 
-                // 项目列表を更新
+                // 項目リストを更新
                 UpdateItemList();
             }
         }
@@ -528,10 +528,10 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 按照分类名称升序排序分类。
+        /// 分類を名前の昇順にソートする。
         /// </summary>
-        /// <param name="sender">事件发送者</param>
-        /// <param name="e">事件参数</param>
+        /// <param name="sender">イベントの送信元。</param>
+        /// <param name="e">イベント引数。</param>
         private void menuCategorySortByNameAscend_Click(object sender, EventArgs e)
         {
             this.UseWaitCursor = true;
@@ -562,7 +562,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 将分类的ID按顺序重新排列。
+        /// 分類のIDを並び順に振り直す。
         /// </summary>
         private void RestoreCategoryID()
         {
@@ -573,10 +573,10 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 按照分类名称降序排序分类。
+        /// 分類を名前の降順にソートする。
         /// </summary>
-        /// <param name="sender">事件发送者</param>
-        /// <param name="e">事件参数</param>
+        /// <param name="sender">イベントの送信元。</param>
+        /// <param name="e">イベント引数。</param>
         private void menuCategorySortByNameDescend_Click(object sender, EventArgs e)
         {
             this.UseWaitCursor = true;
@@ -597,10 +597,10 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 将当前选择的类别上移。
+        /// 選択した分類を上に移動する。
         /// </summary>
-        /// <param name="sender">事件发送者。</param>
-        /// <param name="e">事件参数。</param>
+        /// <param name="sender">イベントの送信元。</param>
+        /// <param name="e">イベント引数。</param>
         private void buttonCategoryUp_Click(object sender, EventArgs e)
         {
             int selectedIndex = listCategory.SelectedIndex;
@@ -618,10 +618,10 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 将当前选择的类别下移。
+        /// 選択した分類を下に移動する。
         /// </summary>
-        /// <param name="sender">事件发送者。</param>
-        /// <param name="e">事件参数。</param>
+        /// <param name="sender">イベントの送信元。</param>
+        /// <param name="e">イベント引数。</param>
         private void buttonCategoryDown_Click(object sender, EventArgs e)
         {
             int selectedIndex = listCategory.SelectedIndex;
@@ -640,10 +640,10 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 在分类列表中进行键盘操作时的处理功能。
+        /// 分類リストでキーが押された時の処理。
         /// </summary>
-        /// <param name="sender">事件发送者</param>
-        /// <param name="e">事件参数</param>
+        /// <param name="sender">イベントの送信元。</param>
+        /// <param name="e">イベント引数。</param>
         private void listCategory_KeyDown(object sender, KeyEventArgs e)
         {
             foreach (ToolStripItem item in contextCategory.Items)
@@ -660,17 +660,17 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 项目列表选择变更时的处理功能。
+        /// 項目リストの選択が変更された時の処理。
         /// </summary>
-        /// <param name="sender">事件发送者</param>
-        /// <param name="e">事件参数</param>
+        /// <param name="sender">イベントの送信元。</param>
+        /// <param name="e">イベント引数。</param>
         private void listItem_SelectedIndexChanged(object sender, EventArgs e)
         {
             UpdateItemCommandEnabled();
         }
 
         /// <summary>
-        /// 项目列表の選択状態を検証する。
+        /// 項目リストの選択状態を検証する。
         /// </summary>
         /// <param name="onlyOne">1つだけの選択を要求する場合はtrue</param>
         /// <returns>選択状態が正しければtrue</returns>
@@ -692,7 +692,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 项目が1つ以上選択されているかを検証する。
+        /// 項目が1つ以上選択されているかを検証する。
         /// </summary>
         /// <returns>選択されていればtrue</returns>
         private bool ValidateItemSelect()
@@ -791,14 +791,14 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
                         // 待機カーソルに切り替え
                         this.UseWaitCursor = true;
 
-                        // 提取要复制的项目
+                        // 複製する項目を取り出し
                         List<LauncherItem> items = new List<LauncherItem>();
                         foreach (int i in listItem.SelectedIndices)
                         {
                             items.Add(currentCategory.Items[i]);
                         }
 
-                        // 复制先の分類に登録
+                        // 複製先の分類に登録
                         if (form.Category == currentCategory)
                         {
                             AbortIconLoadThread();
@@ -819,10 +819,10 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 将选择的项目移动到其他分类。
+        /// 選択した項目を指定した分類に移動する。
         /// </summary>
-        /// <param name="sender">事件发送者。</param>
-        /// <param name="e">事件的参数。</param>
+        /// <param name="sender">イベントの送信元。</param>
+        /// <param name="e">イベント引数。</param>
         private void buttonItemMove_Click(object sender, EventArgs e)
         {
             //
@@ -853,7 +853,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
                         // 待機カーソルに切り替え
                         this.UseWaitCursor = true;
 
-                        // 项目を取り出し
+                        // 項目を取り出し
                         List<LauncherItem> items = new List<LauncherItem>();
                         foreach (int i in listItem.SelectedIndices)
                         {
@@ -905,7 +905,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 项目のソートメニューを表示する。
+        /// 項目のソートメニューを表示する。
         /// </summary>
         /// <param name="sender">イベントの送信元。</param>
         /// <param name="e">イベント引数。</param>
@@ -915,10 +915,10 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 根据项目名称升序排序当前分类的项目。
+        /// 選択中の分類の項目を名前の昇順にソートする。
         /// </summary>
-        /// <param name="sender">事件发送者。</param>
-        /// <param name="e">事件参数。</param>
+        /// <param name="sender">イベントの送信元。</param>
+        /// <param name="e">イベント引数。</param>
         private void menuItemSortByNameAscend_Click(object sender, EventArgs e)
         {
             this.UseWaitCursor = true;
@@ -935,10 +935,10 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 按照项目名称降序排序当前分类的项目。
+        /// 選択中の分類の項目を名前の降順にソートする。
         /// </summary>
-        /// <param name="sender">事件发送者。</param>
-        /// <param name="e">事件参数。</param>
+        /// <param name="sender">イベントの送信元。</param>
+        /// <param name="e">イベント引数。</param>
         private void menuItemSortByNameDescend_Click(object sender, EventArgs e)
         {
             this.UseWaitCursor = true;
@@ -1103,10 +1103,10 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
         }
 
         /// <summary>
-        /// 在项目列表中进行键盘操作时的处理功能。
+        /// 項目リストでキーが押された時の処理。
         /// </summary>
-        /// <param name="sender">事件发送者</param>
-        /// <param name="e">事件参数</param>
+        /// <param name="sender">イベントの送信元。</param>
+        /// <param name="e">イベント引数。</param>
         private void listItem_KeyDown(object sender, KeyEventArgs e)
         {
             foreach (ToolStripItem item in contextItem.Items)
