@@ -141,7 +141,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Data
         private const string SYM_FOLDER_ICON = "<DIR>";
 
         /// <summary>
-        /// アイテムID
+        /// アイテム名
         /// </summary>
         private string _name;
 
@@ -211,7 +211,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Data
         }
 
         /// <summary>
-        /// アイテムIDを取得/設定する
+        /// アイテム名を取得/設定する
         /// </summary>
         public string Name
         {
@@ -1133,7 +1133,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap ActionDown {
 			get {
@@ -1143,7 +1143,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap ActionUp {
 			get {
@@ -1153,7 +1153,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Icon 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Icon 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Icon AppIcon {
 			get {
@@ -1163,7 +1163,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap Arrow {
 			get {
@@ -1173,7 +1173,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Icon 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Icon 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Icon ComputerIcon {
 			get {
@@ -1183,7 +1183,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap ComputerImage {
 			get {
@@ -1193,7 +1193,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap CopyFolderHS {
 			get {
@@ -1203,7 +1203,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap CopyHS {
 			get {
@@ -1213,7 +1213,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap DefaultCategoryTextImage {
 			get {
@@ -1223,7 +1223,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap DefaultCloseTextImage {
 			get {
@@ -1233,7 +1233,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap DefaultItemTextImage {
 			get {
@@ -1243,7 +1243,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap DeleteFolderHS {
 			get {
@@ -1253,7 +1253,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap DeleteHS {
 			get {
@@ -1263,7 +1263,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap DirectoryImage {
 			get {
@@ -1273,7 +1273,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap DocumentImage {
 			get {
@@ -1283,7 +1283,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap EditInformationHS {
 			get {
@@ -1293,7 +1293,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Icon 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Icon 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Icon ErrorIcon {
 			get {
@@ -1303,7 +1303,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap FolderImage {
 			get {
@@ -1313,7 +1313,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap HelpDocImage {
 			get {
@@ -1323,7 +1323,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap HelpImage {
 			get {
@@ -1333,7 +1333,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap InfoImage {
 			get {
@@ -1343,7 +1343,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Icon 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Icon 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Icon KillIcon {
 			get {
@@ -1353,7 +1353,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap MoveDown {
 			get {
@@ -1363,7 +1363,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap MoveLeft {
 			get {
@@ -1373,7 +1373,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap MoveRight {
 			get {
@@ -1383,7 +1383,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap MoveToFolderHS {
 			get {
@@ -1393,7 +1393,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap MoveUp {
 			get {
@@ -1403,7 +1403,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap NewDocumentHS {
 			get {
@@ -1413,7 +1413,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap NewFolderHS {
 			get {
@@ -1423,7 +1423,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Icon 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Icon 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Icon NoneIcon {
 			get {
@@ -1433,7 +1433,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap OptionImage {
 			get {
@@ -1443,7 +1443,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap SortHS {
 			get {
@@ -1453,7 +1453,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Properties
 		}
 		
 		/// <summary>
-		///   :(500) System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
+		///   System.Drawing.Bitmap 型のローカライズされたリソースを検索します。
 		/// </summary>
 		internal static System.Drawing.Bitmap VSFolder_closed_virtual {
 			get {

@@ -42,7 +42,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 		}
 
 		/// <summary>
-		/// сondition required for designer support - do not modify
+		/// condition required for designer support - do not modify
 		/// the following method with code editor
 		/// </summary>
 		private void InitializeComponent()
@@ -125,9 +125,9 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 			this.labelCategoryNext.MouseLeave += new System.EventHandler(this.labelCategoryNext_MouseLeave);
 			this.labelCategoryNext.MouseDown += new System.Windows.Forms.MouseEventHandler(labelCategoryNext_MouseDown);
 			this.labelCategoryNext.MouseEnter += new System.EventHandler(labelCategoryNext_MouseEnter);
-			//'
-			//'LauncherForm
-			//'
+			//
+			// LauncherForm
+			//
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6.0F, 12.0F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = Color.FromArgb(253, 254, 255);
