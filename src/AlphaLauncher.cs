@@ -69,7 +69,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Data
             get { return _keyCode; }
             set { _keyCode = value; }
         }
-        public string ToString()
+        public override string ToString()
         {
             StringBuilder sb = new StringBuilder();
 
@@ -484,7 +484,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher
         {
             try
             {
-                return reader.GetAttribute(attribute);
+                return reader.GetAttribute(attribute) ?? defaultValue;
             }
             catch
             {
@@ -726,7 +726,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher
 		public const int WS_THICKFRAME = 0x40000;
 		public const int WS_POPUP = unchecked((int)0x80000000);
 		public const int WS_VISIBLE = 0x10000000;
-		public const int WS_TOPMOST = 0x200000;	// AlwaysOnTop
+		public const int WS_TOPMOST = 0x8;	// AlwaysOnTop (拡張スタイル)
 
 		// Window
 		public const int WM_MOVE = 0x3;

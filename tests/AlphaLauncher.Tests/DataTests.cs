@@ -79,9 +79,13 @@ namespace AlphaLauncher.Tests
 			// 後のセルを描いても先のセルのアイコンは残る
 			Assert.True(Drawn(Settings.Categories[0], 0));
 			string path = Path.Combine(Settings.SettingFileDirectory, "roundtrip.xml");
+			LauncherCategory before = Settings.Categories[0];
 
 			Assert.True(Settings.SaveItemList(path));
 			Settings.LoadItemList(path);
+
+			// 読み込み前のカテゴリーのアイコンキャッシュは解放されている
+			Assert.Null(before.IconCache);
 
 			Assert.Equal(3, Settings.Categories.Count);
 			Assert.Equal(new[] { "first", "empty", "third" }, Settings.Categories.ConvertAll(c => c.Name).ToArray());
