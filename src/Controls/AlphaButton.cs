@@ -145,8 +145,8 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Controls
                 return;
             }
 
-            Invoke(new VoidDelegate(UnloadIcon));
-            icon = ItemInfo.GetIconBitmap();
+            Bitmap newIcon = ItemInfo.GetIconBitmap();
+            Invoke(new VoidDelegate(delegate { UnloadIcon(); icon = newIcon; }));
             Invoke(new VoidDelegate(Update));
         }
 

@@ -521,6 +521,8 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 			DisposeImage();
 			ClearButton();
 			closeTitleText.Close();
+			ButtonBackBrush.Dispose();
+			CursorBrush.Dispose();
 		}
 
 		private void LauncherForm_Deactivate(object sender, EventArgs e)
