@@ -759,6 +759,8 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
             // 
             // statusItemList
             // 
+            this.statusItemList.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.statusLabel});
             this.statusItemList.Location = new System.Drawing.Point(0, 389);
             this.statusItemList.Name = "statusItemList";
             this.statusItemList.ShowItemToolTips = true;

@@ -93,7 +93,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
 
             buttonCategoryAdd.Enabled = !maxCategories;
             buttonCategoryEdit.Enabled = itemSelected;
-            buttonCategoryCopy.Enabled = (itemSelected || !maxCategories);
+            buttonCategoryCopy.Enabled = (itemSelected && !maxCategories);
             buttonCategoryDelete.Enabled = (itemSelected && !minCategories);
             buttonCategoryClear.Enabled = itemSelected;
             buttonCategoryUp.Enabled = itemSelected;
@@ -276,6 +276,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
                     g.DrawImage(category.IconCache, dst, src, GraphicsUnit.Pixel);
                 }
                 imageListItem.Images[i] = iconBmp;
+                iconBmp.Dispose();
 
                 // バックグラウンドでキャッシュをロードした場合は、その都度リストを更新する。
                 refreshPending = true;
@@ -1045,7 +1046,7 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher.Forms
                 int addMax = (16 - currentCategory.Items.Count);
 
                 // これ以上項目が追加できなければ終了
-                if (addMax == 0)
+                if (addMax <= 0)
                 {
                     MessageBox.Show("これ以上登録することはできません。"
                         , "登録失敗", MessageBoxButtons.OK, MessageBoxIcon.Error);

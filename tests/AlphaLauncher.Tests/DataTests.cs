@@ -251,5 +251,31 @@ namespace AlphaLauncher.Tests
 				Assert.False(loader.IsAlive);
 			}
 		}
+
+		[Fact]
+		public void EditorShowsStatusAndStopsAtLimits()
+		{
+			// 上限の 99 カテゴリー。先頭は (手で書き足した) 17 項目
+			Settings.Categories.Clear();
+			for (int i = 0; i < Settings.MAX_CATEGORY_NUMBER; i++)
+				Settings.Categories.Add(Category("c" + i));
+			for (int i = 0; i < 17; i++)
+				Settings.Categories[0].Items.Add(Item("item" + i));
+
+			using (ItemListForm form = new ItemListForm())
+			{
+				form.Show();
+				Assert.True(Field<ToolStripStatusLabel>(form, "statusLabel").Visible);
+				Assert.False(Field<Button>(form, "buttonCategoryCopy").Enabled);
+
+				// 上限を超えているカテゴリーにファイルをドロップしても、追加できないと伝えるだけ
+				DataObject files = new DataObject(DataFormats.FileDrop, new[] { "/usr/bin/env" });
+				DragEventArgs drop = new DragEventArgs(files, 0, 0, 0, DragDropEffects.All, DragDropEffects.All);
+				List<Form> boxes = Answer(DialogResult.Yes, delegate { Call(form, "listItem_DragDrop", form, drop); });
+				Assert.Equal("登録失敗", boxes[0].Text);
+				Assert.Equal(17, Settings.Categories[0].Items.Count);
+				form.Close();
+			}
+		}
 	}
 }
