@@ -580,9 +580,8 @@ namespace TELSALIX.BELBEDOR.AlphaLauncher
 			XmlTextReader reader = null;
 			try
 			{
-				foreach( LauncherCategory category in Categories )
-					category.Dispose();
-				Categories.Clear();
+				ClearCategory();
+				Categories = new List<LauncherCategory>();
 				reader = new XmlTextReader( new StreamReader( filePath, Encoding.UTF8 ) );
 				reader.XmlResolver = null;
 				try
